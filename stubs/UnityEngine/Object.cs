@@ -1,0 +1,99 @@
+// Stand-in for Unity's scene objects (UnityEngine.Object, GameObject, Component, MonoBehaviour,
+// Transform): a GameObject holds its components, Find sees the live ones, Destroy takes them away.
+// Lifecycle methods are called by whoever does Unity's part, through SendMessage or directly.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        public string name { get; set; }
+
+        public static void Destroy(Object obj)
+        {
+            Component component = obj as Component;
+            if (component != null && component.gameObject != null)
+            {
+                component.gameObject.components.Remove(component);
+            }
+            GameObject go = obj as GameObject;
+            if (go != null)
+            {
+                GameObject.live.Remove(go);
+            }
+        }
+    }
+
+    public class GameObject : Object
+    {
+        internal static readonly List<GameObject> live = new List<GameObject>();
+        internal readonly List<Component> components = new List<Component>();
+
+        public GameObject(string name)
+        {
+            this.name = name;
+            live.Add(this);
+        }
+
+        public static GameObject Find(string name)
+        {
+            return live.Find(go => go.name == name);
+        }
+
+        public T AddComponent<T>() where T : Component
+        {
+            T component = (T)Activator.CreateInstance(typeof(T), true);
+            component.gameObject = this;
+            component.name = name;
+            components.Add(component);
+            return component;
+        }
+
+        public T GetComponent<T>() where T : Component
+        {
+            return (T)components.Find(c => c is T);
+        }
+
+        public T[] GetComponents<T>() where T : Component
+        {
+            return components.FindAll(c => c is T).ConvertAll(c => (T)c).ToArray();
+        }
+
+        /// <summary>Calls the named method, public or not, on every component that has one.</summary>
+        public void SendMessage(string methodName)
+        {
+            foreach (Component c in components.ToArray())
+            {
+                MethodInfo m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                if (m != null)
+                {
+                    m.Invoke(c, null);
+                }
+            }
+        }
+    }
+
+    public class Component : Object
+    {
+        public GameObject gameObject { get; internal set; }
+
+        public T GetComponent<T>() where T : Component
+        {
+            return gameObject.GetComponent<T>();
+        }
+    }
+
+    public class Behaviour : Component
+    {
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+    }
+
+    public class Transform : Component
+    {
+    }
+}
