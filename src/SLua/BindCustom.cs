@@ -1,0 +1,20 @@
+using System;
+
+namespace SLua
+{
+    /// <summary>
+    /// The bindings of the project's own classes, registered after BindDll's list.
+    /// </summary>
+    [LuaBinder(3)]
+    public class BindCustom
+    {
+        public static Action<IntPtr>[] GetBindList()
+        {
+            Action<IntPtr>[] list = {
+		global::Lua_Encrypt.reg, 
+		global::Lua_ShowDir.reg, 
+            };
+            return list;
+        }
+    }
+}
