@@ -11,7 +11,9 @@ namespace SLua
         public static Action<IntPtr>[] GetBindList()
         {
             Action<IntPtr>[] list = {
+		global::Lua_AppsFlyerManager.reg, 
 		global::Lua_Encrypt.reg, 
+		global::Lua_SdkFunction.reg, 
 		global::Lua_ShowDir.reg, 
             };
             return list;
