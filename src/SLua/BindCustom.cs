@@ -13,7 +13,9 @@ namespace SLua
             Action<IntPtr>[] list = {
 		global::Lua_AppsFlyerManager.reg, 
 		global::Lua_Encrypt.reg, 
+		global::Lua_MainStart.reg, 
 		global::Lua_SdkFunction.reg, 
+		global::Lua_ShareSDKFunc.reg, 
 		global::Lua_ShowDir.reg, 
             };
             return list;

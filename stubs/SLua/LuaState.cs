@@ -286,7 +286,7 @@ return {wrap = wrap, path = path, class = class,
             if (bytes == null)
             {
                 lua.PushNil();
-                pushString(lua, "\n\tno file from the loader for '" + name + "'");
+                pushString(lua, "no file from the loader for '" + name + "'");
                 return 3;
             }
             if (lua.LoadBuffer(bytes, "@" + name) != LuaStatus.OK)

@@ -1,5 +1,5 @@
-// Stand-in for Unity's immediate-mode GUI and Application: GUILayout records what is drawn, and a
-// button reports a click only when a test has clicked it; OpenURL keeps the URL it was given.
+// Stand-in for Unity's immediate-mode GUI: GUILayout records what is drawn, and a button reports a
+// click only when a test has clicked it.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -32,16 +32,6 @@ namespace UnityEngine
             bool click = clicked == text;
             if (click) clicked = null;
             return click;
-        }
-    }
-
-    public static class Application
-    {
-        public static string openedURL { get; private set; }
-
-        public static void OpenURL(string url)
-        {
-            openedURL = url;
         }
     }
 }

@@ -1,0 +1,32 @@
+// Stand-in for Unity's Application and ScreenCapture: OpenURL keeps the URL it was given; the data
+// folder is set by whoever does Unity's part; a screenshot is a blank placeholder image.
+using System;
+using System.IO;
+
+namespace UnityEngine
+{
+    public static class Application
+    {
+        /// <summary>The game's writable folder: the host sets it from its argument.</summary>
+        public static string persistentDataPath { get; set; }
+
+        public static string openedURL { get; private set; }
+
+        public static void OpenURL(string url)
+        {
+            openedURL = url;
+        }
+    }
+
+    public static class ScreenCapture
+    {
+        // A 1x1 grey PNG: nothing is rendered here.
+        private const string Blank = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAAAAAA6fptVAAAACklEQVR4nGP4DwABAQEAsTj2FAAAAABJRU5ErkJggg==";
+
+        /// <summary>Writes the screenshot of that name under persistentDataPath, as on device.</summary>
+        public static void CaptureScreenshot(string filename)
+        {
+            File.WriteAllBytes(Path.Combine(Application.persistentDataPath, filename), Convert.FromBase64String(Blank));
+        }
+    }
+}
