@@ -12,6 +12,11 @@ namespace SLua
         {
             Action<IntPtr>[] list = {
 		global::Lua_AppsFlyerManager.reg, 
+		global::Lua_Assist_Compress.reg, 
+		global::Lua_Bezier.reg, 
+		global::Lua_ClipboardManager.reg, 
+		global::Lua_CsvHelper.reg, 
+		global::Lua_Custom.reg, 
 		global::Lua_Encrypt.reg, 
 		global::Lua_MainStart.reg, 
 		global::Lua_SdkFunction.reg, 

@@ -24,5 +24,12 @@ namespace SLua
             LuaState.of(l, out lua);
             lua.Pop(n);
         }
+    
+        public static void lua_pushvalue(IntPtr l, int idx)
+        {
+            KLua lua;
+            LuaState.of(l, out lua);
+            lua.PushCopy(idx);
+        }
     }
 }

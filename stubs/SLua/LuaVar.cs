@@ -35,7 +35,7 @@ namespace SLua
             return lua;
         }
 
-        internal LuaState luaState
+        public LuaState luaState
         {
             get { return state; }
         }
@@ -77,6 +77,48 @@ namespace SLua
     {
         internal LuaTable(LuaState state, KLua lua, int p) : base(state, lua, p)
         {
+        }
+
+        /// <summary>A new empty table.</summary>
+        public LuaTable(LuaState state) : this(state, newTable(state), -1)
+        {
+            state.L.Pop(1);
+        }
+
+        private static KLua newTable(LuaState state)
+        {
+            state.L.NewTable();
+            return state.L;
+        }
+
+        /// <summary>The length of its array part, as Lua's # gives it.</summary>
+        public int length()
+        {
+            KLua lua = push(luaState.L);
+            int n = lua.RawLen(-1);
+            lua.Pop(1);
+            return n;
+        }
+
+        /// <summary>The value at a position from 1; null sets nil.</summary>
+        public object this[int index]
+        {
+            get
+            {
+                KLua lua = push(luaState.L);
+                lua.RawGetInteger(-1, index);
+                object o;
+                LuaObject.checkType(lua.Handle, -1, out o);
+                lua.Pop(2);
+                return o;
+            }
+            set
+            {
+                KLua lua = push(luaState.L);
+                LuaObject.pushValue(lua.Handle, value);
+                lua.RawSetInteger(-2, index);
+                lua.Pop(1);
+            }
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Unity's immediate-mode GUI: GUILayout records what is drawn, and a button reports a
-// click only when a test has clicked it.
+// click only when a test has clicked it; the system clipboard is kept in memory.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -33,5 +33,10 @@ namespace UnityEngine
             if (click) clicked = null;
             return click;
         }
+    }
+
+    public static class GUIUtility
+    {
+        public static string systemCopyBuffer { get; set; }
     }
 }
