@@ -22,6 +22,7 @@ namespace SLua
 		global::Lua_SdkFunction.reg, 
 		global::Lua_ShareSDKFunc.reg, 
 		global::Lua_ShowDir.reg, 
+		global::Lua_SolvoRioFunc.reg, 
             };
             return list;
         }

@@ -9,6 +9,7 @@ namespace UnityEngine
     {
         /// <summary>The game's writable folder: the host sets it from its argument.</summary>
         public static string persistentDataPath { get; set; }
+        public static string productName { get; set; } = "Game";
 
         public static string openedURL { get; private set; }
 
