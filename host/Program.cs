@@ -22,6 +22,8 @@ public static class Program
         GameObject main = new GameObject("MainStart");
         main.AddComponent<ShareSDK>();
         main.AddComponent<MainStart>();
+        new GameObject("CRIWAREAtom").AddComponent<CriAtom>();
+        new GameObject("CriLab").AddComponent<UILabel>();
         Send(main, "Start");
         for (int frame = 0; frame < Frames; frame++)
         {

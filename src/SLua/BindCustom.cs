@@ -15,6 +15,7 @@ namespace SLua
 		global::Lua_Assist_Compress.reg, 
 		global::Lua_Bezier.reg, 
 		global::Lua_ClipboardManager.reg, 
+		global::Lua_CriManger.reg, 
 		global::Lua_CsvHelper.reg, 
 		global::Lua_Custom.reg, 
 		global::Lua_Encrypt.reg, 

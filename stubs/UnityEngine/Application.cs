@@ -11,6 +11,12 @@ namespace UnityEngine
         public static string persistentDataPath { get; set; }
         public static string productName { get; set; } = "Game";
 
+        /// <summary>The read-only assets: the setting STREAMING_ASSETS_PATH, else persistentDataPath/StreamingAssets.</summary>
+        public static string streamingAssetsPath
+        {
+            get { return Environment.GetEnvironmentVariable("STREAMING_ASSETS_PATH") ?? Path.Combine(persistentDataPath, "StreamingAssets"); }
+        }
+
         public static string openedURL { get; private set; }
 
         public static void OpenURL(string url)
