@@ -135,18 +135,7 @@ namespace SLua
 
         public static bool checkArray<T>(IntPtr l, int p, out T[] v)
         {
-            LuaTable t;
-            checkType(l, p, out t);
-            KLua lua;
-            LuaState.of(l, out lua);
-            v = new T[lua.RawLen(p)];
-            for (int i = 0; i < v.Length; i++)
-            {
-                lua.RawGetInteger(p, i + 1);
-                checkType(l, lua.GetTop(), out v[i]);
-                lua.Pop(1);
-            }
-            return true;
+            return checkType(l, p, out v);
         }
 
         /// <summary>Every argument from `from` to the top, as C# objects.</summary>
@@ -235,6 +224,22 @@ namespace SLua
                     lua.Pop(1);
                 }
                 o = new Vector3(xyz[0], xyz[1], xyz[2]);
+                return true;
+            }
+            if (t.IsArray && lt == LuaType.Table)
+            {
+                // A Lua array, each element converted to the element type.
+                Array a = Array.CreateInstance(t.GetElementType(), (int)lua.RawLen(p));
+                for (int i = 0; i < a.Length; i++)
+                {
+                    lua.RawGetInteger(p, i + 1);
+                    object e;
+                    bool ok = to(l, lua.GetTop(), t.GetElementType(), dry, out e);
+                    lua.Pop(1);
+                    if (!ok) return false;
+                    if (!dry) a.SetValue(e, i);
+                }
+                o = dry ? null : a;
                 return true;
             }
             if (t == typeof(Type) && lt == LuaType.String)

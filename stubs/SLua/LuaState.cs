@@ -1,6 +1,7 @@
 // Stand-in for SLua's Lua state, running a real Lua 5.4 through KeraLua. It keeps the C# objects
 // that Lua holds (a userdata carries an id into `objects`), the metatable of each bound type, and
-// the Lua helpers that turn the bindings' true/false protocol into results or Lua errors.
+// the Lua helpers that turn the bindings' true/false protocol into results or Lua errors. Members
+// that no binding registers (those of an unbound base type, say) are read by reflection.
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -69,6 +70,7 @@ local function class(name, cls, typeobj, parent, sm, sg, ss, im, ig, is, ctor)
       if m ~= nil then return m end
       local g = find(cls, 'getters', k)
       if g then return g(u) end
+      return reflect(u, k)
     end,
     __newindex = function(u, k, v)
       local s = find(cls, 'setters', k)

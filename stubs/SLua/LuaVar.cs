@@ -1,6 +1,8 @@
 // Stand-in for SLua's LuaVar, LuaFunction and LuaTable: a Lua value that C# keeps, held by a
 // registry reference until the C# object is collected.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using KeraLua;
 using KLua = KeraLua.Lua;
 
@@ -73,7 +75,7 @@ namespace SLua
         }
     }
 
-    public class LuaTable : LuaVar
+    public class LuaTable : LuaVar, IEnumerable<KeyValuePair<object, object>>
     {
         internal LuaTable(LuaState state, KLua lua, int p) : base(state, lua, p)
         {
@@ -119,6 +121,29 @@ namespace SLua
                 lua.RawSetInteger(-2, index);
                 lua.Pop(1);
             }
+        }
+
+        /// <summary>Every key and value, as they were when the enumeration began.</summary>
+        public IEnumerator<KeyValuePair<object, object>> GetEnumerator()
+        {
+            List<KeyValuePair<object, object>> pairs = new List<KeyValuePair<object, object>>();
+            KLua lua = push(luaState.L);
+            lua.PushNil();
+            while (lua.Next(-2))
+            {
+                object k, v;
+                LuaObject.checkType(lua.Handle, -2, out k);
+                LuaObject.checkType(lua.Handle, -1, out v);
+                pairs.Add(new KeyValuePair<object, object>(k, v));
+                lua.Pop(1);
+            }
+            lua.Pop(1);
+            return pairs.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 }

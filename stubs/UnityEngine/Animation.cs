@@ -1,5 +1,5 @@
 // Stand-in for Unity's legacy Animation component: it holds clips by name and records what it was
-// asked to play; nothing is animated.
+// asked to play; nothing is animated. AnimationCurve is only a type here.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -7,6 +7,10 @@ namespace UnityEngine
     public class AnimationClip : Object
     {
         public float length { get; set; }
+    }
+
+    public class AnimationCurve
+    {
     }
 
     public class Animation : Behaviour

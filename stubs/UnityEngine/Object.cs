@@ -61,15 +61,20 @@ namespace UnityEngine
             return components.FindAll(c => c is T).ConvertAll(c => (T)c).ToArray();
         }
 
-        /// <summary>Calls the named method, public or not, on every component that has one.</summary>
         public void SendMessage(string methodName)
+        {
+            SendMessage(methodName, null);
+        }
+
+        /// <summary>Calls the named method, public or not, on every component that has one; value goes to its parameter, if it takes one.</summary>
+        public void SendMessage(string methodName, object value)
         {
             foreach (Component c in components.ToArray())
             {
-                MethodInfo m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                MethodInfo m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (m != null)
                 {
-                    m.Invoke(c, null);
+                    m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value });
                 }
             }
         }
@@ -95,5 +100,11 @@ namespace UnityEngine
 
     public class Transform : Component
     {
+    }
+
+    public enum SendMessageOptions
+    {
+        RequireReceiver,
+        DontRequireReceiver,
     }
 }
