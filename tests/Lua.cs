@@ -1,19 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Text;
 using SLua;
 
-/// <summary>Runs Lua scripts through LuaSvr with the program's binders, from in-memory files.</summary>
+/// <summary>Runs a main script from memory through LuaSvr with the program's binders.</summary>
 public static class Lua
 {
-    public static LuaSvr Run(string main, params string[] modules)
+    public static LuaSvr Run(string main)
     {
-        Dictionary<string, string> files = new Dictionary<string, string> { { "main", main } };
-        for (int i = 0; i + 1 < modules.Length; i += 2)
-        {
-            files[modules[i]] = modules[i + 1];
-        }
-        LuaSvr svr = new LuaSvr(name => files.ContainsKey(name) ? Encoding.UTF8.GetBytes(files[name]) : null);
+        LuaSvr svr = new LuaSvr(name => name == "main" ? Encoding.UTF8.GetBytes(main) : null);
         try
         {
             svr.start("main");
