@@ -28,8 +28,7 @@ public class SdkFunction
     
     public static void setUser(string userId, string userName = "", int userType=1, int userSex=0, int userAge=0, int i = 1)
     {
-        // Every userType maps to anonymous, so the value passed has no effect.
-        TGTUserType type = TGTUserType.TGTTypeAnonymous;
+        TGTUserType type = TGTUserType.TGTTypeRegistered;
         if (userType == 0)
         {
             type = TGTUserType.TGTTypeAnonymous;

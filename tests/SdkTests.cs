@@ -29,12 +29,12 @@ SdkFunction.setUser('u1', 'Ann', 0, 1, 30)
     [InlineData("SdkFunction.setUser('u2')", TGTUserSex.TGTSexMale, "")]
     [InlineData("SdkFunction.setUser('u2', 'Bo', 1, 2)", TGTUserSex.TGTSexUnknown, "Bo")]
     [InlineData("SdkFunction.setUser('u2', 'Bo', 5, 9)", TGTUserSex.TGTSexMale, "Bo")]
-    public void SetUserMapsSexAndKeepsTypeAnonymous(string script, TGTUserSex sex, string name)
+    public void SetUserMapsSexAndReportsNonZeroTypeRegistered(string script, TGTUserSex sex, string name)
     {
         Lua.Run(script).Dispose();
         Assert.Equal(sex, TapDB.userSex);
         Assert.Equal(name, TapDB.userName);
-        Assert.Equal(TGTUserType.TGTTypeAnonymous, TapDB.userType);
+        Assert.Equal(TGTUserType.TGTTypeRegistered, TapDB.userType);
         Assert.Equal(0, TapDB.userAge);
     }
 

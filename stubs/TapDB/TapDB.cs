@@ -5,6 +5,7 @@ using UnityEngine;
 public enum TGTUserType
 {
     TGTTypeAnonymous,
+    TGTTypeRegistered,
 }
 
 public enum TGTUserSex
