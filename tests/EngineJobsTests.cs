@@ -94,13 +94,15 @@ public class EngineJobsTests
         MotionCross motion = new MotionCross(anim);
         Assert.Equal(0.4f, motion.GetAnimationLength("Attack"));
         Assert.Equal(0f, motion.GetAnimationLength("Walk"));
-        Assert.Throws<Exception>(() => motion.Play("Walk"));
         Assert.Throws<Exception>(() => motion.Cross("Die"));
 
         int middles = 0, finishes = 0, frames = 0;
         motion.onFrame = () => frames++;
         motion.Play("Attack", () => middles++, () => finishes++, 25);
         Assert.Equal("Attack", anim.playing);
+        Assert.Equal("Attack", motion.currentName);
+        Assert.Throws<Exception>(() => motion.Play("Walk"));
+        Assert.Equal("Attack", motion.currentName);
         motion.Update();
         Assert.Equal(0, middles);
         Thread.Sleep(150);
@@ -115,6 +117,7 @@ public class EngineJobsTests
         Assert.Equal(4, frames);
 
         motion.Cross("Idle", () => middles++);
+        Assert.Equal("Idle", motion.currentName);
         Assert.Null(motion.onFrame);
         Assert.Equal(0.1f, anim.fadeLength, 4);
         Thread.Sleep(110);

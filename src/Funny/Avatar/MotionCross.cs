@@ -70,6 +70,7 @@ namespace Funny.Avatar
 				_middleTime = _finishTime * 0.5f;
 			}
 
+			this.currentName = name;
 			this.onMiddle = middle;
 			this.onFinish = finish;
 			_anim.Play(name);
@@ -92,6 +93,7 @@ namespace Funny.Avatar
 
 			// Only Cross clears onFrame; Play leaves it running.
 			this.onFrame = null;
+			this.currentName = name;
 			this.onMiddle = middle;
 			this.onFinish = finish;
 			// The fade is 0.3 s, or half the clip for clips of 0.3 s or less. A 0.2 s clip fades
