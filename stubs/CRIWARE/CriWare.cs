@@ -13,7 +13,6 @@ public class CriFsBinder
 public class CriAtom : MonoBehaviour
 {
     private static readonly Dictionary<string, CriAtomExAcb> sheets = new Dictionary<string, CriAtomExAcb>();
-    public static bool busAnalyzer;
     public string acfFile;
 
     public static void AddCueSheet(string name, string acbFile, string awbFile, CriFsBinder binder)
@@ -40,7 +39,6 @@ public class CriAtom : MonoBehaviour
 
     public static void SetBusAnalyzer(bool sw)
     {
-        busAnalyzer = sw;
     }
 }
 

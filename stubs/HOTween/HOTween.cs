@@ -36,10 +36,9 @@ namespace Holoville.HOTween
     {
     }
 
-    /// <summary>What a callback with parameters gets: its tween and the parameters it was given.</summary>
+    /// <summary>What a callback with parameters gets: the parameters it was given.</summary>
     public class TweenEvent
     {
-        public IHOTweenComponent tween;
         public object[] parms;
     }
 
@@ -188,7 +187,7 @@ namespace Holoville.HOTween
 
         public void InsertCallback(float time, TweenDelegate.TweenCallbackWParms callback, params object[] callbackParms)
         {
-            Add(time, null, () => callback(new TweenEvent { tween = this, parms = callbackParms }));
+            Add(time, null, () => callback(new TweenEvent { parms = callbackParms }));
         }
 
         public void InsertCallback(float time, GameObject sendMessageTarget, string methodName, object value, SendMessageOptions options)

@@ -11,10 +11,10 @@ namespace UnityEngine
         public static string persistentDataPath { get; set; }
         public static string productName { get; set; } = "Game";
 
-        /// <summary>The read-only assets: the setting STREAMING_ASSETS_PATH, else persistentDataPath/StreamingAssets.</summary>
+        /// <summary>The read-only assets: persistentDataPath/StreamingAssets.</summary>
         public static string streamingAssetsPath
         {
-            get { return Environment.GetEnvironmentVariable("STREAMING_ASSETS_PATH") ?? Path.Combine(persistentDataPath, "StreamingAssets"); }
+            get { return Path.Combine(persistentDataPath, "StreamingAssets"); }
         }
 
         public static string openedURL { get; private set; }
