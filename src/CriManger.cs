@@ -21,7 +21,7 @@ public class CriManger : MonoBehaviour
        // No .awb is given, so only cues held inside the .acb can play; InitCueSheetBg passes one.
        CriAtom.AddCueSheet(cueSheetName, cueSheetName + ".acb", string.Empty, (CriFsBinder)null);
        // Each Init call adds another source and replaces this field, so every later call here acts
-       // only on the newest one.
+       // only on the newest one; DelCueSheet destroys them all.
        atomSourceSe = gameObject.AddComponent<CriAtomSource>();
        atomSourceSe.cueSheet = cueSheetName;
 		CriAtomEx.AttachDspBusSetting("DspBusSetting_0");
@@ -54,7 +54,8 @@ public class CriManger : MonoBehaviour
    public void DelCueSheet(string cueSheetName)
    {
        CriAtom.RemoveCueSheet(cueSheetName);
-       UnityEngine.Object.Destroy(atomSourceSe);
+       foreach (CriAtomSource source in gameObject.GetComponents<CriAtomSource>())
+           UnityEngine.Object.Destroy(source);
 		UnityEngine.Object.Destroy(this);
 
 	}

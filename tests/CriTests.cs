@@ -67,7 +67,7 @@ public class CriTests : IDisposable
 
         With("m:DelCueSheet('empty')");
         Assert.Null(CriAtom.GetAcb("empty"));
-        Assert.Single(audio.GetComponents<CriAtomSource>());
+        Assert.Empty(audio.GetComponents<CriAtomSource>());
         Assert.Null(audio.GetComponent<CriManger>());
     }
 
