@@ -1,6 +1,6 @@
 // The start: does Unity's part for the game's C# side, and no more. It points persistentDataPath at
 // the folder it is given, creates the objects that the scene would hold, calls Start as Unity
-// would, then Update for a few frames so that deferred work happens, and ends.
+// would, then Update and the frame's end for a few frames so that deferred work happens, and ends.
 using System;
 using System.IO;
 using System.Reflection;
@@ -28,6 +28,7 @@ public static class Program
         for (int frame = 0; frame < Frames; frame++)
         {
             Send(main, "Update");
+            MonoBehaviour.EndFrame();
         }
         return 0;
     }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.IO;
 using SLua;
 using cn.sharesdk.unity3d;
 
@@ -7,7 +8,7 @@ using cn.sharesdk.unity3d;
 public class ShareSDKFunc {
 
     /// <summary>
-    /// Must be set by SetConfigInfo before any share call, or ShareSingleContent dereferences null.
+    /// Must be set by SetConfigInfo before any share call, or the share call dereferences null.
     /// </summary>
     public static ShareSDK ssdk;
     /// <summary>
@@ -88,8 +89,9 @@ public class ShareSDKFunc {
     public static void ShareScreenIamge(int platformType, LuaFunction onComplete, string title, string titleUrl, string text, string url, string siteUrl, string comment)//截图分享
     {
         ShareContent content = new ShareContent();
-        // The capture is written asynchronously, so the file may be missing or stale when the
-        // share reads it.
+        // The capture is written at the end of the frame: the old file goes, and the share waits
+        // for the new one.
+        File.Delete(Application.persistentDataPath + "/RenneVoShare.png");
         ScreenCapture.CaptureScreenshot("RenneVoShare.png");
         // This path matches where the bare file name is saved on device, under persistentDataPath.
         string imgPath = Application.persistentDataPath + "/RenneVoShare.png";
@@ -100,7 +102,7 @@ public class ShareSDKFunc {
         content.SetUrl(url);
         content.SetSiteUrl(siteUrl);
         content.SetComment(comment);
-        ShareSingleContent(onComplete, content, 4, platformType);
+        ssdk.StartCoroutine(ShareWhenCaptured(onComplete, content, 4, platformType, imgPath));
     }
 
     /// <summary>
@@ -110,10 +112,23 @@ public class ShareSDKFunc {
     public static void ShareOnlyScreenIamge(int platformType, LuaFunction onComplete)
     {
         ShareContent content = new ShareContent();
+        File.Delete(Application.persistentDataPath + "/RenneVoShare.png");
         ScreenCapture.CaptureScreenshot("RenneVoShare.png");
         string imgPath = Application.persistentDataPath + "/RenneVoShare.png";
         content.SetImagePath(imgPath);
-        ShareSingleContent(onComplete, content, 2, platformType);
+        ssdk.StartCoroutine(ShareWhenCaptured(onComplete, content, 2, platformType, imgPath));
+    }
+
+    /// <summary>
+    /// 截图写好后再分享
+    /// </summary>
+    private static IEnumerator ShareWhenCaptured(LuaFunction onComplete, ShareContent content, int type, int platformType, string imgPath)
+    {
+        while (!File.Exists(imgPath))
+        {
+            yield return null;
+        }
+        ShareSingleContent(onComplete, content, type, platformType);
     }
 
 

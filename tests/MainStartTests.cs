@@ -111,11 +111,13 @@ ShareSDKFunc.ShareContent(3, function(s) MainStart.target = s end, 'T', 'tu', 't
 ShareSDKFunc.ShareImagePath(5, nil, '/p.png')
 ShareSDKFunc.ShareScreenIamge(6, nil, 'T', 'tu', 'tx', 'u', 'su', 'c')
 ShareSDKFunc.ShareOnlyScreenIamge(7, nil)
-").Start())
+", "RenneVoShare.png", "old").Start())
         {
             ShareSDK sdk = ShareSDKFunc.ssdk;
             Assert.Same(game.main.GetComponent<ShareSDK>(), sdk);
             Assert.Equal(1, MainStart.target);
+            Assert.Equal((PlatformType)5, sdk.lastPlatform);
+            MonoBehaviour.EndFrame();
             Assert.Equal((PlatformType)7, sdk.lastPlatform);
             Assert.Equal(2, sdk.lastContent.fields["shareType"]);
             string shot = Application.persistentDataPath + "/RenneVoShare.png";

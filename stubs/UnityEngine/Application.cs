@@ -1,6 +1,8 @@
 // Stand-in for Unity's Application and ScreenCapture: OpenURL keeps the URL it was given; the data
-// folder is set by whoever does Unity's part; a screenshot is a blank placeholder image.
+// folder is set by whoever does Unity's part; a screenshot is a blank placeholder image, written
+// at the end of the frame.
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
@@ -30,10 +32,21 @@ namespace UnityEngine
         // A 1x1 grey PNG: nothing is rendered here.
         private const string Blank = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAAAAAA6fptVAAAACklEQVR4nGP4DwABAQEAsTj2FAAAAABJRU5ErkJggg==";
 
-        /// <summary>Writes the screenshot of that name under persistentDataPath, as on device.</summary>
+        private static readonly List<string> asked = new List<string>();
+
+        /// <summary>The screenshot of that name goes under persistentDataPath, as on device, at the end of the frame.</summary>
         public static void CaptureScreenshot(string filename)
         {
-            File.WriteAllBytes(Path.Combine(Application.persistentDataPath, filename), Convert.FromBase64String(Blank));
+            asked.Add(Path.Combine(Application.persistentDataPath, filename));
+        }
+
+        internal static void WriteAsked()
+        {
+            foreach (string path in asked)
+            {
+                File.WriteAllBytes(path, Convert.FromBase64String(Blank));
+            }
+            asked.Clear();
         }
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in for Unity's scene objects (UnityEngine.Object, GameObject, Component, MonoBehaviour,
 // Transform): a GameObject holds its components, Find sees the live ones, Destroy takes them away.
-// Lifecycle methods are called by whoever does Unity's part, through SendMessage or directly.
+// Lifecycle methods are called by whoever does Unity's part, through SendMessage or directly, and
+// so is MonoBehaviour.EndFrame after each frame's Update.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -96,6 +98,29 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
+        private static readonly List<IEnumerator> routines = new List<IEnumerator>();
+
+        /// <summary>Runs the routine to its first yield; each EndFrame runs it on to its next.</summary>
+        public void StartCoroutine(IEnumerator routine)
+        {
+            if (routine.MoveNext())
+            {
+                routines.Add(routine);
+            }
+        }
+
+        /// <summary>Ends the frame: the screenshots asked for are written, then the coroutines go on.</summary>
+        public static void EndFrame()
+        {
+            ScreenCapture.WriteAsked();
+            foreach (IEnumerator routine in routines.ToArray())
+            {
+                if (!routine.MoveNext())
+                {
+                    routines.Remove(routine);
+                }
+            }
+        }
     }
 
     public class Transform : Component
