@@ -109,13 +109,26 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Ends the frame: the screenshots asked for are written, then the coroutines go on.</summary>
+        /// <summary>
+        /// Ends the frame: the screenshots asked for are written, then the coroutines go on. As in
+        /// Unity, a routine that throws is logged and dropped, and the others go on.
+        /// </summary>
         public static void EndFrame()
         {
             ScreenCapture.WriteAsked();
             foreach (IEnumerator routine in routines.ToArray())
             {
-                if (!routine.MoveNext())
+                bool goesOn;
+                try
+                {
+                    goesOn = routine.MoveNext();
+                }
+                catch (Exception e)
+                {
+                    Debug.Log("coroutine: " + e.Message);
+                    goesOn = false;
+                }
+                if (!goesOn)
                 {
                     routines.Remove(routine);
                 }
