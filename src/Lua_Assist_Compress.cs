@@ -127,7 +127,7 @@ public class Lua_Assist_Compress : LuaObject
 		LuaObject.addMember(l, Lua_Assist_Compress.Zip_s);
 		LuaObject.addMember(l, Lua_Assist_Compress.Unzip_s);
 		// The false flag registers "over" as a static property, unlike Bezier's instance points.
-		LuaObject.addMember(l, "over", new LuaCSFunction(Lua_Assist_Compress.get_over), new LuaCSFunction(Lua_Assist_Compress.set_over), false);
+		LuaObject.addMember(l, "over", Lua_Assist_Compress.get_over, Lua_Assist_Compress.set_over, false);
 		LuaObject.createTypeMetatable(l, null, typeof(Assist.Compress), typeof(MonoBehaviour));
 	}
 

@@ -201,10 +201,10 @@ public class Lua_Bezier : LuaObject
 		LuaObject.getTypeTable(l, "Bezier");
 		LuaObject.addMember(l, Lua_Bezier.GetPointAtTime);
 		// The true flag makes p0, p1 and p2 instance properties.
-		LuaObject.addMember(l, "p0", new LuaCSFunction(Lua_Bezier.get_p0), new LuaCSFunction(Lua_Bezier.set_p0), true);
-		LuaObject.addMember(l, "p1", new LuaCSFunction(Lua_Bezier.get_p1), new LuaCSFunction(Lua_Bezier.set_p1), true);
-		LuaObject.addMember(l, "p2", new LuaCSFunction(Lua_Bezier.get_p2), new LuaCSFunction(Lua_Bezier.set_p2), true);
-		LuaObject.createTypeMetatable(l, new LuaCSFunction(Lua_Bezier.constructor), typeof(Bezier));
+		LuaObject.addMember(l, "p0", Lua_Bezier.get_p0, Lua_Bezier.set_p0, true);
+		LuaObject.addMember(l, "p1", Lua_Bezier.get_p1, Lua_Bezier.set_p1, true);
+		LuaObject.addMember(l, "p2", Lua_Bezier.get_p2, Lua_Bezier.set_p2, true);
+		LuaObject.createTypeMetatable(l, Lua_Bezier.constructor, typeof(Bezier));
 	}
 
 	public Lua_Bezier()

@@ -54,7 +54,7 @@ public class Lua_ClipboardManager : LuaObject
 		LuaObject.addMember(l, Lua_ClipboardManager.GetClipboardText_s);
 		// Passing a constructor makes ClipboardManager() callable from Lua, even though only the
 		// static member is used.
-		LuaObject.createTypeMetatable(l, new LuaCSFunction(Lua_ClipboardManager.constructor), typeof(ClipboardManager));
+		LuaObject.createTypeMetatable(l, Lua_ClipboardManager.constructor, typeof(ClipboardManager));
 	}
 
 	public Lua_ClipboardManager()

@@ -112,8 +112,8 @@ public class Lua_Custom : LuaObject
 		LuaObject.addMember(l, Lua_Custom.setItem);
 		// Raw LuaCSFunction entries skip the generated wrappers; true registers instanceCustom on
 		// instances and false registers staticCustom on the type.
-		LuaObject.addMember(l, new LuaCSFunction(Custom.instanceCustom), true);
-		LuaObject.addMember(l, new LuaCSFunction(Custom.staticCustom), false);
+		LuaObject.addMember(l, Custom.instanceCustom, true);
+		LuaObject.addMember(l, Custom.staticCustom, false);
 		LuaObject.createTypeMetatable(l, null, typeof(Custom), typeof(MonoBehaviour));
 	}
 

@@ -115,9 +115,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Quad : LuaObject
 	public static void reg(IntPtr l)
 	{
 		LuaObject.getTypeTable(l, "Holoville.HOTween.Core.Easing.Quad");
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quad.EaseIn_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quad.EaseOut_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quad.EaseInOut_s));
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quad.EaseIn_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quad.EaseOut_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quad.EaseInOut_s);
 		// A null constructor means Lua cannot instantiate Quad; only the static members are
 		// reachable.
 		LuaObject.createTypeMetatable(l, null, typeof(Quad));

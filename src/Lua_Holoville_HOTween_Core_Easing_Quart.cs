@@ -108,9 +108,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Quart : LuaObject
 	public static void reg(IntPtr l)
 	{
 		LuaObject.getTypeTable(l, "Holoville.HOTween.Core.Easing.Quart");
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quart.EaseIn_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quart.EaseOut_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quart.EaseInOut_s));
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quart.EaseIn_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quart.EaseOut_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quart.EaseInOut_s);
 		// No constructor is registered, so scripts use Quart only through its static members.
 		LuaObject.createTypeMetatable(l, null, typeof(Quart));
 	}

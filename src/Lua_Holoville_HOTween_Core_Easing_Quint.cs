@@ -108,9 +108,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Quint : LuaObject
 	public static void reg(IntPtr l)
 	{
 		LuaObject.getTypeTable(l, "Holoville.HOTween.Core.Easing.Quint");
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quint.EaseIn_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quint.EaseOut_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Quint.EaseInOut_s));
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quint.EaseIn_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quint.EaseOut_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Quint.EaseInOut_s);
 		// No constructor is registered, so scripts use Quint only through its static members.
 		LuaObject.createTypeMetatable(l, null, typeof(Quint));
 	}

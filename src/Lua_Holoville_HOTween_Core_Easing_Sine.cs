@@ -108,9 +108,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Sine : LuaObject
 	public static void reg(IntPtr l)
 	{
 		LuaObject.getTypeTable(l, "Holoville.HOTween.Core.Easing.Sine");
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Sine.EaseIn_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Sine.EaseOut_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Sine.EaseInOut_s));
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Sine.EaseIn_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Sine.EaseOut_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Sine.EaseInOut_s);
 		// No constructor is registered, so scripts use Sine only through its static members.
 		LuaObject.createTypeMetatable(l, null, typeof(Sine));
 	}

@@ -108,9 +108,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Strong : LuaObject
 	public static void reg(IntPtr l)
 	{
 		LuaObject.getTypeTable(l, "Holoville.HOTween.Core.Easing.Strong");
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Strong.EaseIn_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Strong.EaseOut_s));
-		LuaObject.addMember(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_Easing_Strong.EaseInOut_s));
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Strong.EaseIn_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Strong.EaseOut_s);
+		LuaObject.addMember(l, Lua_Holoville_HOTween_Core_Easing_Strong.EaseInOut_s);
 		// No constructor is registered, so scripts use Strong only through its static members.
 		LuaObject.createTypeMetatable(l, null, typeof(Strong));
 	}

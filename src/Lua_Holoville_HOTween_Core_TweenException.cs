@@ -33,6 +33,6 @@ public class Lua_Holoville_HOTween_Core_TweenException : LuaObject
 		LuaObject.getTypeTable(l, "Holoville.HOTween.Core.TweenException");
 		// Passing Exception as the base type lets scripts reach members inherited from it on the
 		// created object.
-		LuaObject.createTypeMetatable(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenException.constructor), typeof(TweenException), typeof(Exception));
+		LuaObject.createTypeMetatable(l, Lua_Holoville_HOTween_Core_TweenException.constructor, typeof(TweenException), typeof(Exception));
 	}
 }

@@ -210,15 +210,15 @@ public class Lua_Holoville_HOTween_Core_TweenInfo : LuaObject
 	public static void reg(IntPtr l)
 	{
 		LuaObject.getTypeTable(l, "Holoville.HOTween.Core.TweenInfo");
-		LuaObject.addMember(l, "tween", new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.get_tween), new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.set_tween), true);
-		LuaObject.addMember(l, "isSequence", new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.get_isSequence), new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.set_isSequence), true);
-		LuaObject.addMember(l, "targets", new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.get_targets), new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.set_targets), true);
+		LuaObject.addMember(l, "tween", Lua_Holoville_HOTween_Core_TweenInfo.get_tween, Lua_Holoville_HOTween_Core_TweenInfo.set_tween, true);
+		LuaObject.addMember(l, "isSequence", Lua_Holoville_HOTween_Core_TweenInfo.get_isSequence, Lua_Holoville_HOTween_Core_TweenInfo.set_isSequence, true);
+		LuaObject.addMember(l, "targets", Lua_Holoville_HOTween_Core_TweenInfo.get_targets, Lua_Holoville_HOTween_Core_TweenInfo.set_targets, true);
 		// A null setter makes isPaused read-only from Lua; the same applies to isComplete and
 		// isEnabled below.
-		LuaObject.addMember(l, "isPaused", new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.get_isPaused), null, true);
-		LuaObject.addMember(l, "isComplete", new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.get_isComplete), null, true);
-		LuaObject.addMember(l, "isEnabled", new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.get_isEnabled), null, true);
+		LuaObject.addMember(l, "isPaused", Lua_Holoville_HOTween_Core_TweenInfo.get_isPaused, null, true);
+		LuaObject.addMember(l, "isComplete", Lua_Holoville_HOTween_Core_TweenInfo.get_isComplete, null, true);
+		LuaObject.addMember(l, "isEnabled", Lua_Holoville_HOTween_Core_TweenInfo.get_isEnabled, null, true);
 		// The constructor is attached last, after every member has been added to the type table.
-		LuaObject.createTypeMetatable(l, new LuaCSFunction(Lua_Holoville_HOTween_Core_TweenInfo.constructor), typeof(TweenInfo));
+		LuaObject.createTypeMetatable(l, Lua_Holoville_HOTween_Core_TweenInfo.constructor, typeof(TweenInfo));
 	}
 }
