@@ -9,12 +9,12 @@ using SLua;
 public class AppsFlyerManager : MonoBehaviour
 {
     /// <summary>
-    /// The event name carries just as its one value, under the name as key.
+    /// The event carries value as its one value, with the event name as key.
     /// </summary>
-    public static void SendCustomEvent(string just, string name)
+    public static void SendCustomEvent(string value, string name)
     {
         Dictionary<string, string> values = new Dictionary<string, string>();
-        values.Add(name, just);
+        values.Add(name, value);
         AppsFlyer.sendEvent(name, values);
     }
 

@@ -17,13 +17,13 @@ public class Lua_AppsFlyerManager : LuaObject
 		int result;
 		try
 		{
-			string just;
-			LuaObject.checkType(l, 1, out just);
+			string value;
+			LuaObject.checkType(l, 1, out value);
 			string name;
 			LuaObject.checkType(l, 2, out name);
 			// Argument 1 is passed first and argument 2 second, in the order SendCustomEvent takes
 			// them.
-			AppsFlyerManager.SendCustomEvent(just, name);
+			AppsFlyerManager.SendCustomEvent(value, name);
 			LuaObject.pushValue(l, true);
 			result = 1;
 		}

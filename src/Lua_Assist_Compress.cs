@@ -40,8 +40,8 @@ public class Lua_Assist_Compress : LuaObject
 		{
 			// The argument count picks the overload: two arguments unzip without a password and
 			// three pass one.
-			int num = LuaDLL.lua_gettop(l);
-			if (num == 2)
+			int argc = LuaDLL.lua_gettop(l);
+			if (argc == 2)
 			{
 				string filename;
 				LuaObject.checkType(l, 1, out filename);
@@ -51,15 +51,15 @@ public class Lua_Assist_Compress : LuaObject
 				LuaObject.pushValue(l, true);
 				result = 1;
 			}
-			else if (num == 3)
+			else if (argc == 3)
 			{
-				string filename2;
-				LuaObject.checkType(l, 1, out filename2);
+				string filename;
+				LuaObject.checkType(l, 1, out filename);
 				string path;
 				LuaObject.checkType(l, 2, out path);
 				string password;
 				LuaObject.checkType(l, 3, out password);
-				Assist.Compress.Unzip(filename2, path, password);
+				Assist.Compress.Unzip(filename, path, password);
 				LuaObject.pushValue(l, true);
 				result = 1;
 			}

@@ -21,14 +21,14 @@ public class Lua_Bezier : LuaObject
 			// a constructor.
 			if (LuaObject.matchType(l, 2, typeof(Vector3), typeof(Vector3), typeof(Vector3)))
 			{
-				Vector3 vector;
-				LuaObject.checkType(l, 2, out vector);
-				Vector3 p;
-				LuaObject.checkType(l, 3, out p);
-				Vector3 vector2;
-				LuaObject.checkType(l, 4, out vector2);
+				Vector3 p0;
+				LuaObject.checkType(l, 2, out p0);
+				Vector3 p1;
+				LuaObject.checkType(l, 3, out p1);
+				Vector3 p2;
+				LuaObject.checkType(l, 4, out p2);
 				// The arguments go to the constructor in order: argument 2, then 3, then 4.
-				o = new Bezier(vector, p, vector2);
+				o = new Bezier(p0, p1, p2);
 				LuaObject.pushValue(l, true);
 				LuaObject.pushValue(l, o);
 				result = 2;

@@ -231,10 +231,10 @@ public class Lua_CriManger : LuaObject
 		int result;
 		try
 		{
-			string acf_pass;
+			string acfName;
 			// It is static, so the ACF argument is in slot 1 with no self.
-			LuaObject.checkType(l, 1, out acf_pass);
-			CriManger.AddACF(acf_pass);
+			LuaObject.checkType(l, 1, out acfName);
+			CriManger.AddACF(acfName);
 			LuaObject.pushValue(l, true);
 			result = 1;
 		}

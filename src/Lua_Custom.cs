@@ -39,11 +39,11 @@ public class Lua_Custom : LuaObject
 		try
 		{
 			Custom custom = (Custom)LuaObject.checkSelf(l);
-			Custom.IFoo @interface = custom.getInterface();
+			Custom.IFoo foo = custom.getInterface();
 			LuaObject.pushValue(l, true);
 			// pushInterface is given IFoo as the static type so that Lua sees the interface, not
 			// the runtime class.
-			LuaObject.pushInterface(l, @interface, typeof(Custom.IFoo));
+			LuaObject.pushInterface(l, foo, typeof(Custom.IFoo));
 			result = 2;
 		}
 		catch (Exception e)
@@ -61,11 +61,11 @@ public class Lua_Custom : LuaObject
 		try
 		{
 			Custom custom = (Custom)LuaObject.checkSelf(l);
-			string i;
-			LuaObject.checkType(l, 2, out i);
-			// Reads custom[i] with a string key, so a missing key fails in the same way the
+			string key;
+			LuaObject.checkType(l, 2, out key);
+			// Reads custom[key] with a string key, so a missing key fails in the same way the
 			// indexer does.
-			int value = custom[i];
+			int value = custom[key];
 			LuaObject.pushValue(l, true);
 			LuaObject.pushValue(l, value);
 			result = 2;
@@ -85,13 +85,13 @@ public class Lua_Custom : LuaObject
 		try
 		{
 			Custom custom = (Custom)LuaObject.checkSelf(l);
-			string i;
-			LuaObject.checkType(l, 2, out i);
+			string key;
+			LuaObject.checkType(l, 2, out key);
 			int value;
 			// The value must be an int, so a Lua number with a fraction is rejected or converted
 			// by checkType.
 			LuaObject.checkType(l, 3, out value);
-			custom[i] = value;
+			custom[key] = value;
 			LuaObject.pushValue(l, true);
 			result = 1;
 		}

@@ -32,11 +32,11 @@ public class Lua_Holoville_HOTween_Core_Easing_Quad : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Quad.EaseIn(a, b, c, d, e, f);
+			float ret = Quad.EaseIn(a, b, c, d, e, f);
 			// The leading true tells the SLua caller the call succeeded; the eased value follows
 			// it, so the return count is 2.
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)
@@ -66,9 +66,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Quad : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Quad.EaseOut(a, b, c, d, e, f);
+			float ret = Quad.EaseOut(a, b, c, d, e, f);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)
@@ -96,9 +96,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Quad : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Quad.EaseInOut(a, b, c, d, e, f);
+			float ret = Quad.EaseInOut(a, b, c, d, e, f);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)

@@ -30,10 +30,10 @@ public class Lua_Holoville_HOTween_Core_Easing_Sine : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Sine.EaseIn(a, b, c, d, e, f);
+			float ret = Sine.EaseIn(a, b, c, d, e, f);
 			// Success flag first, then the result, which is why 2 values are reported.
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)
@@ -63,9 +63,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Sine : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Sine.EaseOut(a, b, c, d, e, f);
+			float ret = Sine.EaseOut(a, b, c, d, e, f);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)
@@ -93,9 +93,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Sine : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Sine.EaseInOut(a, b, c, d, e, f);
+			float ret = Sine.EaseInOut(a, b, c, d, e, f);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)

@@ -30,10 +30,10 @@ public class Lua_Holoville_HOTween_Core_Easing_Strong : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Strong.EaseIn(a, b, c, d, e, f);
+			float ret = Strong.EaseIn(a, b, c, d, e, f);
 			// Success flag first, then the result, which is why 2 values are reported.
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)
@@ -63,9 +63,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Strong : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Strong.EaseOut(a, b, c, d, e, f);
+			float ret = Strong.EaseOut(a, b, c, d, e, f);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)
@@ -93,9 +93,9 @@ public class Lua_Holoville_HOTween_Core_Easing_Strong : LuaObject
 			LuaObject.checkType(l, 5, out e);
 			float f;
 			LuaObject.checkType(l, 6, out f);
-			float d2 = Strong.EaseInOut(a, b, c, d, e, f);
+			float ret = Strong.EaseInOut(a, b, c, d, e, f);
 			LuaObject.pushValue(l, true);
-			LuaObject.pushValue(l, d2);
+			LuaObject.pushValue(l, ret);
 			result = 2;
 		}
 		catch (Exception e2)
