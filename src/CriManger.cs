@@ -19,7 +19,7 @@ public class CriManger : MonoBehaviour
    public void InitCueSheet(string cueSheetName)
    {
        // No .awb is given, so only cues held inside the .acb can play; InitCueSheetBg passes one.
-       CriAtom.AddCueSheet(cueSheetName, cueSheetName + ".acb", string.Empty, (CriFsBinder)null);
+       CriAtom.AddCueSheet(cueSheetName, cueSheetName + ".acb", string.Empty, null);
        // Each Init call adds another source and replaces this field, so every later call here acts
        // only on the newest one; DelCueSheet destroys them all.
        atomSourceSe = gameObject.AddComponent<CriAtomSource>();
@@ -30,7 +30,7 @@ public class CriManger : MonoBehaviour
 
    public void InitCueSheetBg(string cueSheetName)
    {
-       CriAtom.AddCueSheet(cueSheetName, cueSheetName + ".acb", cueSheetName + ".awb", (CriFsBinder)null);
+       CriAtom.AddCueSheet(cueSheetName, cueSheetName + ".acb", cueSheetName + ".awb", null);
        atomSourceSe = gameObject.AddComponent<CriAtomSource>();
        atomSourceSe.cueSheet = cueSheetName;
 		CriAtomEx.AttachDspBusSetting("DspBusSetting_0");

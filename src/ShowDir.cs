@@ -33,7 +33,6 @@ public class ShowDir : MonoBehaviour
         DirectoryInfo dir = new DirectoryInfo(dirName);
 
 
-        string r = GetAll(dir);
-        return r;
+        return GetAll(dir);
     }
 }
