@@ -7,13 +7,6 @@ using SLua;
 /// </summary>
 [UnityEngine.Scripting.Preserve]
 public class Lua_Spine_AnimationStateData : LuaObject {
-	static LuaCSFunction _f0n;
-	static LuaCSFunction _f1n;
-	static LuaCSFunction _f2n;
-	static LuaCSFunction _f3n;
-	static LuaCSFunction _f4n;
-	static LuaCSFunction _f5n;
-
 	/// <summary>
 	/// Native Lua calls back into these static methods, so they need this attribute under
 	/// ahead-of-time compilation.
